@@ -111,6 +111,26 @@ namespace RoleServiceApp.RoleServiceReference2 {
             }
         }
     }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="Role", Namespace="http://schemas.datacontract.org/2004/07/RoleServiceApp.Models")]
+    public partial class Role {
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int RoleId { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string RoleName { get; set; }
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="getDispersal", Namespace="http://schemas.datacontract.org/2004/07/RoleServiceApp.Models")]
+    public partial class getDispersal {
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int DcCode { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string DcName { get; set; }
+    }
 }
 
 namespace RoleServiceApp.RoleServiceReference2 {

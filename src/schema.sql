@@ -1,0 +1,10 @@
+CREATE TABLE Role (RoleId INTEGER PRIMARY KEY, RoleName TEXT);
+CREATE TABLE Designation (DesignationId INTEGER PRIMARY KEY, DesgName TEXT, Description TEXT, DeptRoleId TEXT, DeptUserLevelId TEXT);
+CREATE TABLE DispersalCentre (StateCode INTEGER, RecordType TEXT, DcCode INTEGER, DcName TEXT);
+CREATE TABLE AC (StateCode INTEGER, RecordType TEXT, AcCode INTEGER, AcName TEXT);
+CREATE TABLE DcAcMapping (StateCode INTEGER, RecordType TEXT, DcCode INTEGER, AcCode INTEGER);
+CREATE TABLE District (StateCode INTEGER, RecordType TEXT, DistCode INTEGER, DistName TEXT);
+CREATE TABLE Sector (StateCode INTEGER, RecordType TEXT, AcCode INTEGER, SectorCode INTEGER, SectorName TEXT);
+CREATE TABLE Booth (StateCode INTEGER, RecordType TEXT, DistCode INTEGER, AcCode INTEGER, SectorCode INTEGER, BoothCode INTEGER, BoothName TEXT);
+CREATE TABLE User (StateCode INTEGER, RecordType TEXT, EmpId TEXT, UserName TEXT, RoleId INTEGER, DesignationId INTEGER);
+CREATE TABLE UserAreaMapping (StateCode INTEGER, RecordType TEXT, EmpId TEXT, AcCode INTEGER, SectorCode INTEGER);
