@@ -1,7 +1,9 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
+using System.ServiceModel;
 using Xunit;
 
 namespace RoleServiceApp.Tests
@@ -93,6 +95,18 @@ INSERT INTO UserAreaMapping VALUES (1,'A','E1',21,31),(2,'A','E2',22,32),(1,'B',
         {
             Assert.Equal("", Call("GetACMaster?stateCode=abc&recordType=A"));
             Assert.Contains("Admin", Call("GetRoles"));
+        }
+
+        [Fact]
+        public void SoapClientReachesService()
+        {
+            var factory = new ChannelFactory<RoleServiceReference2.IRoleService>(new BasicHttpBinding(), "http://localhost:8733/soap");
+            var client = factory.CreateChannel();
+            Assert.Equal("Admin", client.GetRoles().Single().RoleName);
+            var designation = client.GetDesignationMaster().Single();
+            Assert.Equal(new[] { "5", "SDO", "Sub divisional", "R1", "L2" }, new[] { designation.DesignationId.ToString(), designation.DesgName, designation.Description, designation.DeptRoleId, designation.DeptUserLevelId });
+            Assert.Equal(11, client.GetDispersalCentreMaster(1, "A").Single().DcCode);
+            factory.Close();
         }
     }
 }

@@ -153,9 +153,9 @@ namespace RoleServiceApp.RoleServiceReference2 {
         System.Threading.Tasks.Task<Designation[]> GetDesignationMasterAsync();
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IRoleService/GetDispersalCentreMaster", ReplyAction="http://tempuri.org/IRoleService/GetDispersalCentreMasterResponse")]
-        getDispersal[] GetDispersalCentreMaster();
+        getDispersal[] GetDispersalCentreMaster(int stateCode, string recordType);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IRoleService/GetDispersalCentreMaster", ReplyAction="http://tempuri.org/IRoleService/GetDispersalCentreMasterResponse")]
-        System.Threading.Tasks.Task<getDispersal[]> GetDispersalCentreMasterAsync();
+        System.Threading.Tasks.Task<getDispersal[]> GetDispersalCentreMasterAsync(int stateCode, string recordType);
     }
 }
